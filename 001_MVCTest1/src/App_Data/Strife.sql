@@ -1,0 +1,15 @@
+CREATE TABLE Strife (
+    xID INTEGER PRIMARY KEY AUTOINCREMENT,
+    xTitle TEXT,
+    xNumber TEXT
+);
+CREATE TABLE Agreement (
+    xID INTEGER PRIMARY KEY AUTOINCREMENT,
+    xStrifeID INT NOT NULL REFERENCES Strife (xID),
+    xDate TEXT
+);
+CREATE TABLE AgreementExpert (
+    xID INTEGER PRIMARY KEY AUTOINCREMENT,
+    xAgreementID INT NOT NULL REFERENCES Agreement (xID),
+    xName TEXT
+);
