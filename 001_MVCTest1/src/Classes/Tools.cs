@@ -17,6 +17,7 @@ namespace MVCTest1.Classes
 
         public static void CreateErrorLog(string erMsg)
         {
+            SendMail(new List<string>() { "errors@mail.example" }, "Error", erMsg);
         }
 
         /// <summary>
