@@ -84,8 +84,10 @@ namespace Tests
         {
             new PowerStrifeData.StrifeDB().Insert(new PowerStrifeViews.StrifeViewModel { xNumber = "5" });
             var strifeID = new PowerStrifeData.StrifeDB().Select().Single(x => x.xNumber == "5").xID;
-            new PowerStrifeData.AgreementsDB().Insert(new PowerStrifeViews.AgreementViewModel { xStrifeID = strifeID });
-            var agreementID = new PowerStrifeData.AgreementsDB().Select(strifeID).Single().xID;
+            foreach (var date in new[] { "1400/01/01", "1400/02/02" })
+                new PowerStrifeData.AgreementsDB().Insert(new PowerStrifeViews.AgreementViewModel { xStrifeID = strifeID, xDate = date });
+            // The expert belongs to the second agreement, so it is deleted after the first agreement is.
+            var agreementID = new PowerStrifeData.AgreementsDB().Select(strifeID).Max(x => x.xID);
             new PowerStrifeData.AgreementExpertsDB().Insert(new PowerStrifeViews.AgreementExpertViewModel { xAgreementID = agreementID, xName = "علی" });
 
             Assert.True(new PowerStrifeData.StrifeDB().Delete(strifeID));

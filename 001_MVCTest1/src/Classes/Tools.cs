@@ -29,17 +29,19 @@ namespace MVCTest1.Classes
             string result = "";
             try
             {
-                System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage();
-                foreach (string item in to)
-                    mail.To.Add(new System.Net.Mail.MailAddress(item));
-                mail.Subject = subject;
-                mail.Body = @"<table width='100%' dir='rtl'><tr><td>" + body + "</td></tr></table>";
-                mail.IsBodyHtml = true;
-                mail.Priority = System.Net.Mail.MailPriority.Normal;
-                // SMTP host and credentials come from the mail settings in the application
-                // configuration.
-                System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
-                smtp.Send(mail);
+                using (System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage())
+                {
+                    foreach (string item in to)
+                        mail.To.Add(new System.Net.Mail.MailAddress(item));
+                    mail.Subject = subject;
+                    mail.Body = @"<table width='100%' dir='rtl'><tr><td>" + body + "</td></tr></table>";
+                    mail.IsBodyHtml = true;
+                    mail.Priority = System.Net.Mail.MailPriority.Normal;
+                    // SMTP host and credentials come from the mail settings in the application
+                    // configuration.
+                    using (System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient())
+                        smtp.Send(mail);
+                }
 
                result = "OK";
             }

@@ -64,7 +64,7 @@ namespace MVCTest1.Models.DataAccess
         /// </summary>
         public void DeleteAll(int xAgreementID)
         {
-            var model = Select(xAgreementID);
+            var model = Select(xAgreementID).ToList();
             foreach (var item in model)
             {
                 Delete(item.xID);

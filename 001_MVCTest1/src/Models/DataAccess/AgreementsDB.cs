@@ -66,7 +66,7 @@ namespace MVCTest1.Models.DataAccess
         /// </summary>
         public void DeleteAll(int xStrifeID)
         {
-            var model = Select(xStrifeID);
+            var model = Select(xStrifeID).ToList();
             foreach (var item in model)
             {
                 Delete(item.xID);

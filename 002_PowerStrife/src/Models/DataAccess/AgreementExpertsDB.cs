@@ -58,7 +58,7 @@ namespace PowerStrife.Models.DataAccess
         /// </summary>
         public void DeleteAll(int xAgreementID)
         {
-            var list = Select(xAgreementID);
+            var list = Select(xAgreementID).ToList();
             foreach(var item in list)
             {
                 Delete(item.xID);

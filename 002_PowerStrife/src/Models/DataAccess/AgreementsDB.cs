@@ -60,7 +60,7 @@ namespace PowerStrife.Models.DataAccess
         /// </summary>
         public void DeleteAll(int xStrifeID)
         {
-            var list = Select(xStrifeID);
+            var list = Select(xStrifeID).ToList();
             foreach (var item in list)
             {
                 Delete(item.xID);
