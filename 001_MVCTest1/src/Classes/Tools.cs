@@ -7,12 +7,9 @@ namespace MVCTest1.Classes
     {
         public static void CreateErrorLog(Exception ex)
         {
-            using (var db = new Models.MVCTest1Entities())
-            {
-                // Only the exception message is mailed, and any failure is returned as text by
-                // SendMail and then discarded here, so a failed report goes unnoticed.
-                SendMail(new List<string>() { "errors@mail.example" }, "Error", ex.Message);
-            }
+            // Only the exception message is mailed, and any failure is returned as text by
+            // SendMail and then discarded here, so a failed report goes unnoticed.
+            SendMail(new List<string>() { "errors@mail.example" }, "Error", ex.Message);
         }
 
         public static void CreateErrorLog(string erMsg)
